@@ -1,0 +1,7 @@
+namespace Lordetro.Aquadvanced.Worksites.Domain;
+
+public enum ReroutingMode
+{
+    Ratio = 1,
+    Flow = 2
+}
