@@ -1,0 +1,6 @@
+namespace Lordetro.Aquadvanced.Worksites.Domain.Exceptions;
+
+public interface IExceptionData
+{
+    string ErrorCode { get; }
+}
