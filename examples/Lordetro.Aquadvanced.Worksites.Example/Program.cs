@@ -21,11 +21,12 @@ foreach (var configuration in worksite.Configurations)
 foreach (var rerouting in worksite.Reroutings)
     Console.WriteLine($"  rerouting {rerouting.ReroutedNode} -> {rerouting.DestinationNode}: {rerouting.Mode} {rerouting.Value}");
 
+var laterStart = start.AddDays(5);
 try
 {
-    worksite.SetDates(start.AddDays(5), end);
+    worksite.SetDates(laterStart, end);
 }
 catch (OverlapValidationException exception)
 {
-    Console.WriteLine($"Moving the start to {start.AddDays(5):d} is refused: {exception.Message} ({exception.ExceptionData!.ErrorCode})");
+    Console.WriteLine($"Moving the start to {laterStart:d} is refused: {exception.Message} ({exception.ExceptionData!.ErrorCode})");
 }
