@@ -72,15 +72,15 @@ public class Worksite
 
     public void UpdateRerouting(Rerouting rerouting)
     {
-        Rerouting oldConfiguration = FindReroutingInWorksite(rerouting.Id);
-        reroutings.Remove(oldConfiguration);
+        Rerouting oldRerouting = FindReroutingInWorksite(rerouting.Id);
+        reroutings.Remove(oldRerouting);
         AddRerouting(rerouting);
     }
 
     public void DeleteConfiguration(Guid configurationId)
     {
-        Configuration configurationToUpdate = FindConfigurationInWorksite(configurationId);
-        configurations.Remove(configurationToUpdate);
+        Configuration configurationToDelete = FindConfigurationInWorksite(configurationId);
+        configurations.Remove(configurationToDelete);
     }
 
     public void DeleteRerouting(Guid reroutingId)
@@ -116,8 +116,8 @@ public class Worksite
             "Worksite doesn't contain configuration");
 
     private Rerouting FindReroutingInWorksite(
-        Guid? configurationId) =>
-        Reroutings.FirstOrDefault(c => c.Id == configurationId) ??
+        Guid? reroutingId) =>
+        Reroutings.FirstOrDefault(c => c.Id == reroutingId) ??
         throw new InvalidOperationException(
             "Worksite doesn't contain rerouting");
 
